@@ -4,7 +4,7 @@ using UnityEngine;
 public class Retry : MonoBehaviour
 {
 	
-	public ar timerGUI;
+	public classicRank timerGUI;
 	public countScore scoreGUI;
 	
 	public virtual void show()
