@@ -13,6 +13,7 @@ public static class Scenes
 		Engine.scenes["Menu_Score"] = Score;
 		Engine.scenes["Menu_Setup"] = Setup;
 		Engine.scenes["Menu_Credits"] = Credits;
+		Engine.scenes["GameClassic"] = GameClassic;
 	}
 
 	static AudioClip Clip(string name) => new AudioClip { name = name };
@@ -129,5 +130,110 @@ public static class Scenes
 		credits.AddComponent<Animation>();
 		credits.AddComponent<CreditsScript>();
 		credits.AddComponent<BackToMainMenu>();
+	}
+
+	static GameObject Text(string name, string text, float y)
+	{
+		GameObject shown = Place(name, 0, y);
+		shown.AddComponent<GUIText>().text = text;
+		return shown;
+	}
+
+	/// <summary>
+	/// Targets stand twenty units from the camera; each thumb button fires from a spawn below its
+	/// target, and Retry and Menu sit above the play, their colliders off until the round ends.
+	/// </summary>
+	static void GameClassic()
+	{
+		View().AddComponent<timeSet>();
+		GameObject tune = new GameObject("InGameAudio");
+		tune.AddComponent<AudioSource>();
+		tune.AddComponent<inGameAudio>();
+
+		targetHitScale logo = Place("Logo_1", 0, 4).AddComponent<targetHitScale>();
+		GameEndScore finalScore = Text("FinalScore", "", 1).AddComponent<GameEndScore>();
+		ClassicHighScores table = Text("HighScore", "0", 5).AddComponent<ClassicHighScores>();
+		table.endCurrentScore = finalScore;
+		countScore score = Text("Score", "0", 5).AddComponent<countScore>();
+		score.Logo_1 = logo;
+		score.HighScore = table;
+		GameObject timer = Text("Timer", "60", 5);
+		timer.AddComponent<AudioSource>();
+		classicRank clock = timer.AddComponent<classicRank>();
+		clock.HighScore = table;
+		clock.scoreGUI = score;
+		clock.endTune = Clip("endTune");
+		clock.countDownVoice = Clip("countDownVoice");
+
+		Transform targets = new GameObject("Targets").AddComponent<Targs_control>().transform;
+		Target<leftTrigger>("targ_left", -4, targets, score);
+		Target<midTrigger>("targ_mid", 0, targets, score);
+		Target<rightTrigger>("targ_right", 4, targets, score);
+
+		GameObject arrow = Engine.Prefab("arrow");
+		Rigidbody rocket = arrow.AddComponent<Rigidbody>();
+		arrow.AddComponent<Collider>().size = new Vector3(0.2f, 0.2f, 1);
+		arrow.AddComponent<killArrow>();
+		Thumb("FireLeft", -4, rocket);
+		Thumb("FireMid", 0, rocket);
+		Thumb("FireRight", 4, rocket);
+
+		GameObject highScoreText = Text("HighScoreText", "New high score!", 2);
+		highScoreText.tag = "highscoreGUI";
+		highScoreText.GetComponent<GUIText>().enabled = false;
+		highScoreText.AddComponent<showHideEndText>();
+		Hidden("HighScoreBadge", "highscoreGUI");
+		Hidden("EndBackdrop", "endGameGui");
+		GameObject retry = Button("Retry", -2, 3);
+		retry.tag = "endGameGui";
+		retry.GetComponent<Collider>().enabled = false;
+		Retry again = retry.AddComponent<Retry>();
+		again.timerGUI = clock;
+		again.scoreGUI = score;
+		GameObject menu = Button("Menu", 2, 3);
+		menu.tag = "endGameGui";
+		menu.GetComponent<Collider>().enabled = false;
+		menu.AddComponent<menu>().HighScore = table;
+	}
+
+	/// <summary>
+	/// A target and its trigger script; the three trigger scripts share their field names.
+	/// </summary>
+	static void Target<T>(string name, float x, Transform targets, countScore score) where T : MonoBehaviour
+	{
+		GameObject target = Place(name, x, 0, 10);
+		target.tag = "targ";
+		target.transform.parent = targets;
+		target.AddComponent<Collider>().size = new Vector3(2, 2, 0.5f);
+		target.AddComponent<AudioSource>();
+		target.AddComponent<Animation>();
+		dynamic trigger = target.AddComponent<T>();
+		trigger.target = score;
+		trigger.openUp = Clip("openUp");
+		trigger.closeDown = Clip("closeDown");
+		trigger.bell = Clip("bell");
+	}
+
+	/// <summary>
+	/// A thumb button and the spawn it fires from, two units below its target and facing it.
+	/// </summary>
+	static void Thumb(string name, float x, Rigidbody rocket)
+	{
+		GameObject spawn = Place(name + "Spawn", x, -2);
+		spawn.transform.forward = new Vector3(0, 2, 10);
+		spawn.AddComponent<AudioSource>();
+		Arrow shooter = spawn.AddComponent<Arrow>();
+		shooter.rocket = rocket;
+		shooter.shoot = Clip("shoot");
+		GameObject thumb = Button(name, x, -5);
+		thumb.AddComponent<GUITexture>();
+		thumb.AddComponent<ThumbFire>().spawn = shooter;
+	}
+
+	static void Hidden(string name, string tag)
+	{
+		GameObject shown = new GameObject(name) { tag = tag };
+		shown.AddComponent<GUITexture>().enabled = false;
+		shown.AddComponent<showHideEndTexture>();
 	}
 }

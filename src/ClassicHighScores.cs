@@ -106,6 +106,7 @@ public class ClassicHighScores : MonoBehaviour
 		}
 		// Reset so the next isHigher counts from zero.
 		ladderCount = 0;
+		isHighScore = false;
 		
 		guiText.text = string.Empty + scoreCHS1;
 	}

@@ -74,8 +74,7 @@ public class MenuTests : Play
 		Assert.Equal("Menu_Levels", Engine.scene);
 		Assert.InRange(Host.Music(), 0.01f, 0.2f);
 		Engine.Run(0.2f);
-		Assert.True(Said("error: scene GameClassic is not in the table"));
-		Assert.Equal("Menu_Levels", Engine.scene);
+		Assert.Equal("GameClassic", Engine.scene);
 	}
 
 	[Theory]
