@@ -121,7 +121,7 @@ namespace UnityEngine
 			Each("LateUpdate");
 			foreach (MonoBehaviour script in Scripts())
 			{
-				if (script.enabled && script.camera != null && script.camera.enabled)
+				if (script.enabled && script.started && script.camera != null && script.camera.enabled)
 				{
 					Send(script, "OnPreCull");
 				}
