@@ -59,6 +59,8 @@ public class MenuTests : Play
 	public void LockedReturnsToTheMainMenu()
 	{
 		Open("Menu_Levels");
+		Host.Tap("Play");
+		Assert.True(Said("nothing named Play in Menu_Levels"));
 		Host.Tap("Locked");
 		Engine.Run(0.74f);
 		Assert.Equal("Menu_1", Engine.scene);
