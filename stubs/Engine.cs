@@ -176,7 +176,7 @@ namespace UnityEngine
 			routines.RemoveAll(r => r.owner.gameObject == gone);
 		}
 
-		static List<MonoBehaviour> Scripts() => objects.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
+		static MonoBehaviour[] Scripts() => Object.FindObjectsOfType<MonoBehaviour>();
 
 		static void Each(string message)
 		{

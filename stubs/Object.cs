@@ -81,10 +81,7 @@ namespace UnityEngine
 		{
 			inScene = true;
 			Engine.objects.Add(this);
-			foreach (MonoBehaviour script in components.OfType<MonoBehaviour>().ToList())
-			{
-				Engine.Send(script, "Awake");
-			}
+			Engine.Send(this, "Awake");
 		}
 
 		public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
