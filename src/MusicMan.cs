@@ -13,6 +13,7 @@ public class MusicMan : UnityEngine.MonoBehaviour {
 
     public virtual void  fadeOutTime (){
         this.fadeOut = true;
+        this.fadeIn = false;
     }
 
     public virtual void  fadeInTime (){

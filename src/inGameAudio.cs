@@ -11,6 +11,7 @@ public class inGameAudio : UnityEngine.MonoBehaviour {
 
     public virtual void  fadeOutTime (){
         this.fadeOut = true;
+        this.fadeIn = false;
     }
 
     /// <summary>

@@ -80,6 +80,18 @@ public class MenuTests : Play
 	}
 
 	[Theory]
+	[InlineData("Menu_Levels", "MusicMan")]
+	[InlineData("GameClassic", "InGameAudio")]
+	public void FadeOutOvertakesAnUnfinishedFadeIn(string scene, string music)
+	{
+		Open(scene);
+		Engine.Run(1);
+		GameObject.Find(music).SendMessage("fadeOutTime");
+		Engine.Run(1.2f);
+		Assert.True(Get<AudioSource>(music).volume < 0.05f);
+	}
+
+	[Theory]
 	[InlineData("Menu_Levels", 0.5f)]
 	[InlineData("Menu_Score", 0.5f)]
 	[InlineData("Menu_Credits", 0.5f)]
