@@ -22,10 +22,10 @@ public class ObliqueNear : UnityEngine.MonoBehaviour
 	public virtual void OnPreCull()
 	{
 		UnityEngine.Matrix4x4 projection = camera.projectionMatrix;
-		UnityEngine.Matrix4x4 cam2world = camera.worldToCameraMatrix;
-		UnityEngine.Vector3 pos = cam2world.MultiplyPoint(plane.position);
+		UnityEngine.Matrix4x4 worldToCamera = camera.worldToCameraMatrix;
+		UnityEngine.Vector3 pos = worldToCamera.MultiplyPoint(plane.position);
 		// The plane passes through plane.position and faces world down.
-		UnityEngine.Vector3 normal = cam2world.MultiplyVector(-UnityEngine.Vector3.up);
+		UnityEngine.Vector3 normal = worldToCamera.MultiplyVector(-UnityEngine.Vector3.up);
 		normal.Normalize();
 		UnityEngine.Vector4 v = (UnityEngine.Vector4)normal;
 		v.w = -UnityEngine.Vector3.Dot(normal, pos);
