@@ -16,7 +16,7 @@ public class CreditsScript : UnityEngine.MonoBehaviour
 	{
 		// wait is in whole seconds. The transition runs before the in animation, and out starts 3
 		// seconds after in.
-		yield return new UnityEngine.WaitForSeconds((float)wait);
+		yield return new UnityEngine.WaitForSeconds(wait);
 		UnityEngine.GameObject[] trans = default(UnityEngine.GameObject[]);
 		trans = UnityEngine.GameObject.FindGameObjectsWithTag("transition");
 		for (int i = 0; i < global::UnityScript.Lang.Extensions.get_length(trans); i++)
@@ -24,7 +24,7 @@ public class CreditsScript : UnityEngine.MonoBehaviour
 			trans[i].SendMessage("menuTrans");
 		}
 		animation.Play("in");
-		yield return new UnityEngine.WaitForSeconds((float)3);
+		yield return new UnityEngine.WaitForSeconds(3);
 		animation.Play("out");
 	}
 

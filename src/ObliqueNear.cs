@@ -27,7 +27,7 @@ public class ObliqueNear : UnityEngine.MonoBehaviour
 		// The plane passes through plane.position and faces world down.
 		UnityEngine.Vector3 normal = worldToCamera.MultiplyVector(-UnityEngine.Vector3.up);
 		normal.Normalize();
-		UnityEngine.Vector4 v = (UnityEngine.Vector4)normal;
+		UnityEngine.Vector4 v = normal;
 		v.w = -UnityEngine.Vector3.Dot(normal, pos);
 		camera.projectionMatrix = CalculateObliqueMatrix(projection, v);
 	}

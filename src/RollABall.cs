@@ -19,7 +19,7 @@ public class RollABall : UnityEngine.MonoBehaviour
 	{
 		// The x half-extent is used as the radius, so radius 0.5 gives a circumference of about
 		// 3.14.
-		circ = 2 * ((float)(UnityEngine.Mathf.PI)) * collider.bounds.extents.x;
+		circ = 2 * UnityEngine.Mathf.PI * collider.bounds.extents.x;
 		previousPosition = transform.position;
 	}
 
@@ -35,9 +35,9 @@ public class RollABall : UnityEngine.MonoBehaviour
 	{
 		UnityEngine.Vector3 diff = transform.position - previousPosition;
 		// Moving along +x turns the ball about -z.
-		diff = new UnityEngine.Vector3(diff.z, (float)0, -diff.x);
+		diff = new UnityEngine.Vector3(diff.z, 0, -diff.x);
 		// Travel over circumference times 360 gives degrees of spin.
-		transform.Rotate((diff / circ) * ((float)360), UnityEngine.Space.World);
+		transform.Rotate((diff / circ) * 360, UnityEngine.Space.World);
 		previousPosition = transform.position;
 	}
 
