@@ -21,18 +21,17 @@ public class classicRank : UnityEngine.MonoBehaviour {
     }
 
     public virtual void  countDown (){
-        bool isTrue = true;
         if (this.time > 0){
             this.time--;
         }
         // The play flag makes the end sequence run once, even though countDown keeps ticking at
         // zero.
-        if (this.time == 0 && this.play == isTrue){
+        if (this.time == 0 && this.play){
             this.play = false;
             this.StartCoroutine(this.endTime());
         }
         // The voice plays once, with 10 seconds left.
-        if (this.time == 10 && this.voiceTime == isTrue){
+        if (this.time == 10 && this.voiceTime){
             this.voiceTime = false;
             this.voiceCount();
         }

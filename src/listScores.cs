@@ -14,15 +14,13 @@ public class listScores : MonoBehaviour
 		// The wait lets ClassicHighScoresLoader set score in its Start before the text is built.
 		yield return new WaitForSeconds(0.2f);
 		
-		string textStuff = " " + textPos + score;
-		textMesh.text = textStuff.ToString();
+		textMesh.text = " " + textPos + score;
 		
 	}
 	
 	public virtual void newScores()
 	{
-		string textStuff = " " + score;
-		textMesh.text = textStuff.ToString();
+		textMesh.text = " " + score;
 		
 	}
 	
