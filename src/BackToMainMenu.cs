@@ -11,13 +11,13 @@ public class BackToMainMenu : UnityEngine.MonoBehaviour
 		yield return new UnityEngine.WaitForSeconds(11.5f);
 		UnityEngine.GameObject[] buttons = default(UnityEngine.GameObject[]);
 		buttons = UnityEngine.GameObject.FindGameObjectsWithTag("buttons");
-		for (int i = 0; i < global::UnityScript.Lang.Extensions.get_length(buttons); i++)
+		for (int i = 0; i < buttons.Length; i++)
 		{
 			buttons[i].SendMessage("outAni");
 		}
 		UnityEngine.GameObject[] trans = default(UnityEngine.GameObject[]);
 		trans = UnityEngine.GameObject.FindGameObjectsWithTag("transition");
-		for (int i = 0; i < global::UnityScript.Lang.Extensions.get_length(trans); i++)
+		for (int i = 0; i < trans.Length; i++)
 		{
 			trans[i].SendMessage("menuTrans");
 		}

@@ -18,13 +18,13 @@ public class BackToMenuSetup : UnityEngine.MonoBehaviour
 	{
 		UnityEngine.GameObject[] buttons = default(UnityEngine.GameObject[]);
 		buttons = UnityEngine.GameObject.FindGameObjectsWithTag("buttons");
-		for (int i = 0; i < global::UnityScript.Lang.Extensions.get_length(buttons); i++)
+		for (int i = 0; i < buttons.Length; i++)
 		{
 			buttons[i].SendMessage("outAni");
 		}
 		UnityEngine.GameObject[] trans = default(UnityEngine.GameObject[]);
 		trans = UnityEngine.GameObject.FindGameObjectsWithTag("transition");
-		for (int i = 0; i < global::UnityScript.Lang.Extensions.get_length(trans); i++)
+		for (int i = 0; i < trans.Length; i++)
 		{
 			trans[i].SendMessage("menuTrans");
 		}

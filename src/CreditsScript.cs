@@ -19,7 +19,7 @@ public class CreditsScript : UnityEngine.MonoBehaviour
 		yield return new UnityEngine.WaitForSeconds(wait);
 		UnityEngine.GameObject[] trans = default(UnityEngine.GameObject[]);
 		trans = UnityEngine.GameObject.FindGameObjectsWithTag("transition");
-		for (int i = 0; i < global::UnityScript.Lang.Extensions.get_length(trans); i++)
+		for (int i = 0; i < trans.Length; i++)
 		{
 			trans[i].SendMessage("menuTrans");
 		}

@@ -8,7 +8,7 @@ public class SetupScript : UnityEngine.MonoBehaviour
 		// Transitions are triggered before this object's own in animation, once at scene start.
 		UnityEngine.GameObject[] trans = default(UnityEngine.GameObject[]);
 		trans = UnityEngine.GameObject.FindGameObjectsWithTag("transition");
-		for (int i = 0; i < global::UnityScript.Lang.Extensions.get_length(trans); i++)
+		for (int i = 0; i < trans.Length; i++)
 		{
 			trans[i].SendMessage("menuTrans");
 		}

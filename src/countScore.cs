@@ -12,13 +12,13 @@ public class countScore : UnityEngine.MonoBehaviour
 		Logo_1.StartCoroutine_Auto(Logo_1.hitScale());
 		score++;
 		// Adding to an empty string turns the int into text, so 7 becomes "7".
-		guiText.text = global::Boo.Lang.Runtime.RuntimeServices.op_Addition("", score);
+		guiText.text = "" + score;
 	}
 
 	public virtual void resetScore()
 	{
 		score = 0;
-		guiText.text = global::Boo.Lang.Runtime.RuntimeServices.op_Addition("", score);
+		guiText.text = "" + score;
 	}
 
 	/// <summary>

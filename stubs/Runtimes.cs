@@ -1,5 +1,4 @@
-// Stand-ins for the runtimes that converted UnityScript and Boo scripts call: UnityScript's dynamic
-// Array and its length helper, and Boo's addition of a string and a number.
+// Stand-in for UnityScript's dynamic Array, the runtime type that converted scripts hold.
 using System.Collections.Generic;
 
 namespace UnityScript.Lang
@@ -26,18 +25,5 @@ namespace UnityScript.Lang
 				}
 			}
 		}
-	}
-
-	public static class Extensions
-	{
-		public static int get_length(System.Array array) => array.Length;
-	}
-}
-
-namespace Boo.Lang.Runtime
-{
-	public static class RuntimeServices
-	{
-		public static string op_Addition(string lhs, int rhs) => lhs + rhs;
 	}
 }
